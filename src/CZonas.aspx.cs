@@ -1,0 +1,13 @@
+using CoreObrorio.Entidades.CoreObrorio;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class Paginas_Administracion_AdminZonas : BasePage
+{
+    
+
+}
