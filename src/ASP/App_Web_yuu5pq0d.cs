@@ -247,28 +247,8 @@ namespace __ASP {
         private FastObjectFactory_app_web_w_tyl_pb() {
         }
         
-        private static object @Create_ASP_paginas_administracion_mzonas_aspx() {
-            return new ASP.paginas_administracion_mzonas_aspx();
-        }
-        
-        private static object @Create_ASP_paginas_administracion_croles_aspx() {
-            return new ASP.paginas_administracion_croles_aspx();
-        }
-        
         private static object @Create_ASP_paginas_administracion_administrarmodem_aspx() {
             return new ASP.paginas_administracion_administrarmodem_aspx();
-        }
-        
-        private static object @Create_ASP_paginas_administracion_mroles_aspx() {
-            return new ASP.paginas_administracion_mroles_aspx();
-        }
-        
-        private static object @Create_ASP_paginas_administracion_czonas_aspx() {
-            return new ASP.paginas_administracion_czonas_aspx();
-        }
-        
-        private static object @Create_ASP_paginas_administracion_cturnostrabajo_aspx() {
-            return new ASP.paginas_administracion_cturnostrabajo_aspx();
         }
         
         private static object @Create_ASP_paginas_administracion_mturnostrabajo_aspx() {

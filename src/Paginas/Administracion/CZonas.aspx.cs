@@ -8,6 +8,11 @@ using System.Web.UI.WebControls.WebParts;
 
 public partial class Paginas_Administracion_AdminZonas : BasePage
 {
+    protected HtmlGenericControl ZonaCreadoAviso;
+    protected HtmlGenericControl Span1;
+    protected TextBox txtNombreZona;
+    protected GridView grdZonas;
+    protected HtmlGenericControl NroRegistros;
     
 
 }

@@ -10,6 +10,10 @@ using CoreObrorio.Dominio;
 
 public partial class Paginas_Administracion_Roles_AdminCrearRoles : BasePage
 {
+    protected TextBox txtNombreRol;
+    protected HtmlTextArea txtareaDescripcionRol;
+    protected DropDownList ddlTipoUsuario;
+
     #region Propiedades
     private decimal RolID
     {

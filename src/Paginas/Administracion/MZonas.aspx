@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/Paginas/MasterPage.master" AutoEventWireup="true" CodeFile="MZonas.aspx.cs" Inherits="Paginas_Administracion_Zonas_AdminCrearZonas" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/Paginas/MasterPage.master" AutoEventWireup="true" CodeBehind="MZonas.aspx.cs" Inherits="Paginas_Administracion_Zonas_AdminCrearZonas" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" Runat="Server">
 <div class="ContentMaster">
 <!-- InstanceBeginEditable name="EditZone" -->

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
+using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using log4net;
 
@@ -12,6 +13,12 @@ using CoreObrorio.Negocio;
 
 public partial class Paginas_Administracion_AdminRoles : BasePage
 {
+    protected HtmlGenericControl RolCreadoAviso;
+    protected HtmlGenericControl Span1;
+    protected TextBox txtBuscarRol;
+    protected GridView grdResultadoBusquedaRol;
+    protected HtmlGenericControl NroRegistros;
+
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Paginas/MasterPage.master" AutoEventWireup="true" CodeFile="MRoles.aspx.cs" Inherits="Paginas_Administracion_Roles_AdminCrearRoles" Title="" %>
+<%@ Page Language="C#" MasterPageFile="~/Paginas/MasterPage.master" AutoEventWireup="true" CodeBehind="MRoles.aspx.cs" Inherits="Paginas_Administracion_Roles_AdminCrearRoles" Title="" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" Runat="Server">
     <form id="formCrearRoles" runat="server" style="text-align:center;">

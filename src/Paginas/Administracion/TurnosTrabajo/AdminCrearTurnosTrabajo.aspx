@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="AdminCrearTurnosTrabajo.aspx.cs" Inherits="Paginas_Administracion_TurnosTrabajo_AdminCrearTurnosTrabajo"
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="AdminCrearTurnosTrabajo.aspx.cs" Inherits="Paginas_Administracion_TurnosTrabajo_AdminCrearTurnosTrabajo"
   EnableSessionState ="True" Title="OBRORIO - Administración de Turnos de Trabajo"
    MasterPageFile="~/Paginas/MasterPage.master" UICulture="auto" Culture="auto" 
     meta:resourcekey="PageResource1" %>

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Paginas/MasterPage.master" AutoEventWireup="true" 
-    CodeFile="CTurnosTrabajo.aspx.cs" Inherits="Paginas_Administracion_AdminTurnosTrabajo"  
+    CodeBehind="CTurnosTrabajo.aspx.cs" Inherits="Paginas_Administracion_AdminTurnosTrabajo"  
     EnableSessionState="True" Title="OBRORIO - Administración de Turnos de Trabajo" 
     meta:resourcekey="PageResource1" %>
 
@@ -36,10 +36,10 @@
     <div class="gridUsuario">
      
         <asp:GridView ID="gridDetallesDiasNH" runat="server" AutoGenerateColumns="False" 
-            DataSourceID="SqlDataSource1" AllowPaging="True" PageSize="30" 
+            DataSourceID="SqlDataSource1" AllowPaging="True" PageSize="30" DataKeyNames="Nombre" 
             meta:resourcekey="gridDetallesDiasNHResource1">
             <Columns>
-                <asp:BoundField DataField="Nombre" HeaderText="Nombre" 
+                <asp:BoundField DataField="Nombre" HeaderText="Nombre" ReadOnly="True" 
                     SortExpression="Nombre" meta:resourcekey="BoundFieldResource1" />
                 <asp:BoundField DataField="Descripcion" HeaderText="Descripcion" 
                     SortExpression="Descripcion" meta:resourcekey="BoundFieldResource2" />
@@ -56,6 +56,7 @@
                              DataValueField="UserName" meta:resourcekey="DropDownList1Resource1">
                         </asp:DropDownList>
                         <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:CadenaPruebaDiseno %>"
+                            ProviderName="<%$ ConnectionStrings:CadenaPruebaDiseno.ProviderName %>"
                             SelectCommand="SELECT [UserName] FROM [Usuario]">
                         </asp:SqlDataSource>
                         
@@ -81,7 +82,20 @@
         
         <asp:SqlDataSource ID="SqlDataSource1" runat="server" 
             ConnectionString="<%$ ConnectionStrings:CadenaPruebaDiseno %>" 
-            SelectCommand="SELECT [Nombre], [Descripcion], [HoraInicial], [HoraFinal] FROM [TurnoTrabajo]">
+            ProviderName="<%$ ConnectionStrings:CadenaPruebaDiseno.ProviderName %>"
+            SelectCommand="SELECT [Nombre], [Descripcion], [HoraInicial], [HoraFinal] FROM [TurnoTrabajo]"
+            OldValuesParameterFormatString="original_{0}"
+            UpdateCommand="UPDATE [TurnoTrabajo] SET [Descripcion] = @Descripcion, [HoraInicial] = @HoraInicial, [HoraFinal] = @HoraFinal WHERE [Nombre] = @original_Nombre"
+            DeleteCommand="DELETE FROM [TurnoTrabajo] WHERE [Nombre] = @original_Nombre">
+            <UpdateParameters>
+                <asp:Parameter Name="Descripcion" Type="String" />
+                <asp:Parameter Name="HoraInicial" Type="String" />
+                <asp:Parameter Name="HoraFinal" Type="String" />
+                <asp:Parameter Name="original_Nombre" Type="String" />
+            </UpdateParameters>
+            <DeleteParameters>
+                <asp:Parameter Name="original_Nombre" Type="String" />
+            </DeleteParameters>
         </asp:SqlDataSource>
     </div>
     </td></tr>

@@ -5,22 +5,42 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using System.Collections.Generic;
 using CoreObrorio.Negocio;
+using CoreObrorio.Entidades.CoreObrorio;
 
 public partial class Paginas_Administracion_AdminZonas : BasePage
 {
     #region EVENTOS
     protected void Page_Load(object sender, EventArgs e)
     {
-        
+        if (!IsPostBack)
+        {
+            if (Request.QueryString["Opr"] == "OK")
+            {
+                ZonaCreadoAviso.Visible = true;
+            }
+            cargarDatos();
+        }
     }
     protected void btnBuscarZona_Click(object sender, EventArgs e)
     {
-        
+        if (Page.IsValid)
+        {
+            cargarDatosBusqueda(txtNombreZona.Text);
+        }
     }
+
+    /// <summary>
+    /// Cells[4] is the "Eliminar" ButtonField (Nombre, Descripción, Identificador, Editar, Eliminar).
+    /// </summary>
     protected void grdZonas_RowDataBound(object sender, GridViewRowEventArgs e)
     {
-	    
+        if (e.Row.RowIndex >= 0)
+        {
+            ((LinkButton)e.Row.Cells[4].Controls[0]).OnClientClick = "if (!confirm('" +
+                                          GetGlobalResourceObject("Global", "ConfirmarEliminacion") + "')) return false;";
+        }
     }
 
     /// <summary>
@@ -62,13 +82,38 @@ public partial class Paginas_Administracion_AdminZonas : BasePage
     #region Metodos
     private void cargarDatos()
     {
+        try
+        {
+            NegConfiguracion objBL = new NegConfiguracion(Log);
+            List<Zona> FmDatos = objBL.ZonaListarTodos();
+
+            grdZonas.DataSource = FmDatos;
+            grdZonas.DataBind();
+
+            muestraNroRegistros(FmDatos.Count);
+        }
+        catch (Exception ex)
+        { }
     }
     private void cargarDatosBusqueda(string valorbuscar)
     {
-      
+        try
+        {
+            NegConfiguracion objBL = new NegConfiguracion(Log);
+            List<Zona> FmDatos = objBL.ZonaListarPametro(valorbuscar);
+
+            grdZonas.DataSource = FmDatos;
+            grdZonas.DataBind();
+
+            muestraNroRegistros(FmDatos.Count);
+        }
+        catch (Exception ex)
+        { }
     }
     private void muestraNroRegistros(int nroregistros)
     {
+        string mostrartotalregistros = Convert.ToString(GetGlobalResourceObject("Global", "RegistrosEncontrados"));
+        NroRegistros.InnerHtml = mostrartotalregistros.Replace("[XX]", Convert.ToString(nroregistros));
     }
     #endregion
 }

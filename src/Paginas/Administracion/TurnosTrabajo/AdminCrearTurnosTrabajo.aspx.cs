@@ -10,6 +10,17 @@ using log4net;
 
 public partial class Paginas_Administracion_TurnosTrabajo_AdminCrearTurnosTrabajo : System.Web.UI.Page
 {
+    protected Label lblNombreTurno;
+    protected TextBox txtNombreTurno;
+    protected RequiredFieldValidator validartxtNombreTurno;
+    protected Label lblDescripcionTurno;
+    protected Label lblHoraInicialTurno;
+    protected Label lblHoraFinalTurno;
+    protected Label lblAplicaTurnos;
+    protected Button btnCrearDiasNH;
+    protected HtmlGenericControl DiasNHCreadoAviso;
+    protected HtmlForm formCrearTurnosTrabajo;
+
     /// <summary>
     /// Nothing runs on load; RequiredFieldValidator on txtNombreTurno rejects an empty shift name
     /// before Crear posts back.

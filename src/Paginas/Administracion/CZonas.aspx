@@ -1,5 +1,5 @@
 <%@ Page Title="" Language="C#" MasterPageFile="~/Paginas/MasterPage.master" AutoEventWireup="true"
-    CodeFile="CZonas.aspx.cs" Inherits="Paginas_Administracion_AdminZonas" %>
+    CodeBehind="CZonas.aspx.cs" Inherits="Paginas_Administracion_AdminZonas" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <div class="ContentMaster">
