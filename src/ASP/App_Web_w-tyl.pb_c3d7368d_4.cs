@@ -287,7 +287,7 @@ namespace ASP {
             @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("div");
             this.ModemActivadoAviso = @__ctrl;
             @__ctrl.ID = "ModemActivadoAviso";
-            @__ctrl.Visible = true;
+            @__ctrl.Visible = false;
             @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n    "));
             global::System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl1 = this.@__BuildControlModemOK();

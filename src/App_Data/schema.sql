@@ -1,5 +1,5 @@
 -- The site's tables, loaded by scripts/start into the database obrorio. MariaDB runs with
--- sql_mode=MSSQL in place of SQL Server; names keep the case the pages' SQL uses.
+-- sql_mode=MSSQL,STRICT_ALL_TABLES in place of SQL Server; names keep the case the pages' SQL uses.
 CREATE TABLE IF NOT EXISTS TipoUsuario (
     Id INT PRIMARY KEY,
     Nombre VARCHAR(50) NOT NULL

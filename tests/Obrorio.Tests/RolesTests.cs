@@ -61,6 +61,24 @@ public class RolesTests : SitioTest
     }
 
     [Fact]
+    public async Task Eliminar_avisa_cuando_la_base_no_borra_el_rol()
+    {
+        DosRoles();
+        var html = await Get("CRoles.aspx");
+        Sql("RENAME TABLE TipoRol TO TipoRolAparte");
+        try
+        {
+            var despues = await Texto(await Post("CRoles.aspx", html, Comando("grdResultadoBusquedaRol", "Eliminar$0")));
+            Assert.Contains("No se pudo eliminar el registro", despues);
+            Assert.DoesNotContain("Registro eliminado correctamente", despues);
+        }
+        finally
+        {
+            Sql("RENAME TABLE TipoRolAparte TO TipoRol");
+        }
+    }
+
+    [Fact]
     public async Task MRoles_graba_un_rol_nuevo_y_vuelve_a_la_lista()
     {
         var html = await Get("MRoles.aspx");
@@ -89,7 +107,7 @@ public class RolesTests : SitioTest
     }
 
     [Fact]
-    public async Task MRoles_rechaza_nombre_vacio_o_sin_tipo_de_usuario()
+    public async Task MRoles_rechaza_nombre_vacio_o_sin_tipo_de_usuario_y_avisa_si_la_base_no_graba()
     {
         var html = await Get("MRoles.aspx");
         foreach (var (nombre, tipo) in new[] { ("", "2"), ("Vigilante", "-1") })
@@ -97,6 +115,9 @@ public class RolesTests : SitioTest
             var respuesta = await Texto(await Post("MRoles.aspx", html, (P + "txtNombreRol", nombre), (P + "ddlTipoUsuario", tipo), (P + "btnGrabarRol", "Grabar")));
             Assert.Contains("* Campo Obligatorio", respuesta);
         }
+        var largo = await Texto(await Post("MRoles.aspx", html, (P + "txtNombreRol", "Vigilante"),
+            (P + "txtareaDescripcionRol", new string('d', 300)), (P + "ddlTipoUsuario", "2"), (P + "btnGrabarRol", "Grabar")));
+        Assert.Contains("No se pudo grabar el rol", largo);
         Assert.Equal(0L, Sql("SELECT COUNT(*) FROM TipoRol"));
     }
 }

@@ -67,6 +67,7 @@ public class TurnosTests : SitioTest
     public async Task AdministrarModem_vuelve_con_los_valores_enviados()
     {
         var html = await Get("AdministrarModem.aspx");
+        Assert.DoesNotContain("Módem activado correctamente", html);
         var campos = new[] { "txtNombrePuertoCOM", "txtBitsDatos", "txtBitsParada", "txtParidad", "txtControlFlujo", "txtVelocidadTx" }
             .Select((campo, i) => (P + campo, "valor" + i)).ToList();
         campos.Add((P + "btnActivarModem", "Activar"));

@@ -60,14 +60,15 @@ public class ZonasTests : SitioTest
     }
 
     [Fact]
-    public async Task Eliminar_una_zona_referida_la_deja_en_la_lista()
+    public async Task Eliminar_una_zona_referida_la_deja_en_la_lista_y_dice_por_que()
     {
         DosZonas();
         Sql("INSERT INTO EncargadoZona (IdZona) VALUES (@p0)", Id("Norte"));
         Sql("INSERT INTO Gabinete (IdZona) VALUES (@p0)", Id("Sur"));
-        foreach (var fila in new[] { "Eliminar$0", "Eliminar$1" })
+        foreach (var (fila, aviso) in new[] { ("Eliminar$0", "tiene encargados asignados"), ("Eliminar$1", "tiene gabinetes asignados") })
         {
             var despues = await Texto(await Post("CZonas.aspx", await Get("CZonas.aspx"), Comando("grdZonas", fila)));
+            Assert.Contains("No se puede eliminar la zona: " + aviso, despues);
             Assert.Contains("<td>Norte</td>", despues);
             Assert.Contains("<td>Sur</td>", despues);
             Assert.DoesNotContain("Registro eliminado correctamente", despues);
@@ -101,7 +102,7 @@ public class ZonasTests : SitioTest
     }
 
     [Fact]
-    public async Task MZonas_rechaza_nombre_o_identificador_vacio()
+    public async Task MZonas_rechaza_nombre_o_identificador_vacio_y_avisa_si_la_base_no_graba()
     {
         var html = await Get("MZonas.aspx");
         foreach (var (nombre, identificador) in new[] { ("", "ZX-01"), ("Oeste", "") })
@@ -109,6 +110,9 @@ public class ZonasTests : SitioTest
             var respuesta = await Texto(await Post("MZonas.aspx", html, (P + "txtNombreZona", nombre), (P + "txtIdentificador", identificador), (P + "btnGrabarZona", "Grabar")));
             Assert.Contains("* Campo Obligatorio", respuesta);
         }
+        var largo = await Texto(await Post("MZonas.aspx", html, (P + "txtNombreZona", "Oeste"),
+            (P + "txtDescZona", new string('d', 300)), (P + "txtIdentificador", "ZO-04"), (P + "btnGrabarZona", "Grabar")));
+        Assert.Contains("No se pudo grabar la zona", largo);
         Assert.Equal(0L, Sql("SELECT COUNT(*) FROM Zona"));
     }
 }

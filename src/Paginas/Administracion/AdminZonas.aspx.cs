@@ -67,13 +67,17 @@ public partial class Paginas_Administracion_AdminZonas : BasePage
             }
             catch (Exception ex)
             {
+                ErrorAviso.Visible = true;
+                ErrorAviso.InnerText = "No se pudo eliminar el registro";
                 // A zone that is still referenced by these foreign keys cannot be deleted, and the
                 // error message names the constraint.
                 if(ex.Message.Contains("FK_ENCARGADO_ZONA_ZONA"))
                 {
+                    ErrorAviso.InnerText = "No se puede eliminar la zona: tiene encargados asignados";
                 }
                 if(ex.Message.Contains("FK_GABINETE_ZONA"))
                 {
+                    ErrorAviso.InnerText = "No se puede eliminar la zona: tiene gabinetes asignados";
                 }
             }
         }
@@ -93,7 +97,10 @@ public partial class Paginas_Administracion_AdminZonas : BasePage
             muestraNroRegistros(FmDatos.Count);
         }
         catch (Exception ex)
-        { }
+        {
+            ErrorAviso.Visible = true;
+            ErrorAviso.InnerText = "No se pudieron cargar los registros";
+        }
     }
     private void cargarDatosBusqueda(string valorbuscar)
     {
@@ -108,7 +115,10 @@ public partial class Paginas_Administracion_AdminZonas : BasePage
             muestraNroRegistros(FmDatos.Count);
         }
         catch (Exception ex)
-        { }
+        {
+            ErrorAviso.Visible = true;
+            ErrorAviso.InnerText = "No se pudo realizar la búsqueda";
+        }
     }
     private void muestraNroRegistros(int nroregistros)
     {

@@ -12,6 +12,7 @@
                 <img src="../../App_Themes/Obrorio/Imagenes/iconOK.png" />
                 <span id="Span1" runat="server" class="alineado2">Rol grabado correctamente</span>
             </div>
+            <span id="ErrorAviso" runat="server" visible="false" class="alineado2"></span>
         </td>
     </tr>
     <tr>

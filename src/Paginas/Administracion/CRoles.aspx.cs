@@ -15,6 +15,7 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
 {
     protected HtmlGenericControl RolCreadoAviso;
     protected HtmlGenericControl Span1;
+    protected HtmlGenericControl ErrorAviso;
     protected TextBox txtBuscarRol;
     protected GridView grdResultadoBusquedaRol;
     protected HtmlGenericControl NroRegistros;
@@ -83,7 +84,10 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
                 Span1.InnerText = "Registro eliminado correctamente";
             }
             catch (Exception ex)
-            { }         
+            {
+                ErrorAviso.Visible = true;
+                ErrorAviso.InnerText = "No se pudo eliminar el registro";
+            }         
         }
     }
 
@@ -102,7 +106,10 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
             muestraNroRegistros(FmDatos.Count);
         }
         catch (Exception ex)
-        { }
+        {
+            ErrorAviso.Visible = true;
+            ErrorAviso.InnerText = "No se pudieron cargar los registros";
+        }
     }
 
 
@@ -122,7 +129,10 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
             muestraNroRegistros(FmDatos.Count);
         }
         catch (Exception ex)
-        { }
+        {
+            ErrorAviso.Visible = true;
+            ErrorAviso.InnerText = "No se pudo realizar la búsqueda";
+        }
     }
 
     #region Metodos Generales

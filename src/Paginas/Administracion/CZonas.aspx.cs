@@ -10,6 +10,7 @@ public partial class Paginas_Administracion_AdminZonas : BasePage
 {
     protected HtmlGenericControl ZonaCreadoAviso;
     protected HtmlGenericControl Span1;
+    protected HtmlGenericControl ErrorAviso;
     protected TextBox txtNombreZona;
     protected GridView grdZonas;
     protected HtmlGenericControl NroRegistros;

@@ -28,6 +28,7 @@
     <tr>
         <td>
             <asp:Button ID="btnGrabarRol" runat="server" Text="Grabar" OnClick="btnGrabarRol_Click" />
+            <span id="ErrorAviso" runat="server" visible="false" class="alineado2"></span>
         </td>
     </tr>
     </table>

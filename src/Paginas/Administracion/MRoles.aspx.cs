@@ -13,6 +13,8 @@ public partial class Paginas_Administracion_Roles_AdminCrearRoles : BasePage
     protected TextBox txtNombreRol;
     protected HtmlTextArea txtareaDescripcionRol;
     protected DropDownList ddlTipoUsuario;
+    protected Button btnGrabarRol;
+    protected HtmlGenericControl ErrorAviso;
 
     #region Propiedades
     private decimal RolID
@@ -60,12 +62,14 @@ public partial class Paginas_Administracion_Roles_AdminCrearRoles : BasePage
                     objdom.Id = Convert.ToInt16(RolID);
                     objneg.TipoRolModificar(objdom);
                 }
-                // The redirect ends the response and lands inside the try, so the empty catch also
-                // absorbs the abort that follows it.
+                // The redirect ends the response with a thread abort inside the try; the catch sees
+                // it too, but the abort goes on after the catch, so the redirect is what the user gets.
                 Response.Redirect("CRoles.aspx?Opr=OK", true);
             }
             catch (Exception)
             {
+                ErrorAviso.Visible = true;
+                ErrorAviso.InnerText = "No se pudo grabar el rol";
             }
         }
     }
@@ -104,6 +108,10 @@ public partial class Paginas_Administracion_Roles_AdminCrearRoles : BasePage
         }
         catch (Exception)
         {
+            // Saving the empty form would overwrite the role.
+            ErrorAviso.Visible = true;
+            ErrorAviso.InnerText = "No se pudo cargar el rol";
+            btnGrabarRol.Enabled = false;
         }
     }
     #endregion

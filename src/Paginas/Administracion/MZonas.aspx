@@ -37,6 +37,7 @@
                     <td>
                         <asp:Button ID="btnGrabarZona" ApplyStyleSheetSkin="true" runat="server" 
                             Text="Grabar" onclick="btnGrabarZona_Click" />
+                        <span id="ErrorAviso" runat="server" visible="false" class="alineado2"></span>
                     </td>
                 </tr>
             </form>

@@ -13,6 +13,8 @@ public partial class Paginas_Administracion_Zonas_AdminCrearZonas : BasePage
     protected TextBox txtNombreZona;
     protected HtmlTextArea txtDescZona;
     protected TextBox txtIdentificador;
+    protected Button btnGrabarZona;
+    protected HtmlGenericControl ErrorAviso;
 
     private decimal ZonaID
     {
@@ -36,6 +38,10 @@ public partial class Paginas_Administracion_Zonas_AdminCrearZonas : BasePage
         }
         catch (Exception)
         {
+            // Saving the empty form would overwrite the zone.
+            ErrorAviso.Visible = true;
+            ErrorAviso.InnerText = "No se pudo cargar la zona";
+            btnGrabarZona.Enabled = false;
         }
     }
 
@@ -82,6 +88,8 @@ public partial class Paginas_Administracion_Zonas_AdminCrearZonas : BasePage
             }
             catch (Exception)
             {
+                ErrorAviso.Visible = true;
+                ErrorAviso.InnerText = "No se pudo grabar la zona";
             }
         }
     }
