@@ -1,5 +1,5 @@
 // Stand-in for the outside library Prometeo.PerfectionAPI, which no registry serves. The modem page
-// (src/ASP/App_Web_w-tyl.pb_c3d7368d_4.cs) imports the namespace and aliases its Session as ccAPP,
+// (src/ASP/AdministrarModem.cs) imports the namespace and aliases its Session as ccAPP,
 // and calls nothing of it, so this holds only those two names.
 namespace Prometeo.PerfectionAPI
 {
