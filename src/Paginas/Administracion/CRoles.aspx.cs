@@ -97,8 +97,7 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
         try
         {
             NegConfiguracion objBL = new NegConfiguracion(Log);
-            List<TipoRol> FmDatos = new List<TipoRol>();
-            FmDatos = objBL.TipoRolListarTodos();
+            List<TipoRol> FmDatos = objBL.TipoRolListarTodos();
 
             grdResultadoBusquedaRol.DataSource = FmDatos;
             grdResultadoBusquedaRol.DataBind();
@@ -120,8 +119,7 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
         {
             
             NegConfiguracion objBL = new NegConfiguracion(Log);
-            List<TipoRol> FmDatos = new List<TipoRol>();
-            FmDatos = objBL.TipoRolListarPametro(valorbuscar);
+            List<TipoRol> FmDatos = objBL.TipoRolListarPametro(valorbuscar);
 
             grdResultadoBusquedaRol.DataSource = FmDatos;
             grdResultadoBusquedaRol.DataBind();
@@ -145,7 +143,7 @@ public partial class Paginas_Administracion_AdminRoles : BasePage
         // The resource text carries a "[XX]" placeholder for the count. For example, 5 records
         // replaces "[XX]" with "5".
         string mostrartotalregistros = Convert.ToString(GetGlobalResourceObject("Global", "RegistrosEncontrados"));
-        mostrartotalregistros = mostrartotalregistros.Replace("[XX]",Convert.ToString(nroregistros)).ToString();
+        mostrartotalregistros = mostrartotalregistros.Replace("[XX]",Convert.ToString(nroregistros));
 
         // This replaces the span's whole markup, including its icon.
         NroRegistros.InnerHtml = mostrartotalregistros;

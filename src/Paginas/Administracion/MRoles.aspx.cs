@@ -82,8 +82,7 @@ public partial class Paginas_Administracion_Roles_AdminCrearRoles : BasePage
             ddlTipoUsuario.Items.Clear();
             // The list is cleared first, and AppendDataBoundItems keeps this placeholder ahead of
             // the bound user types.
-            ddlTipoUsuario.Items.Add(new ListItem(Convert.ToString("-- Seleccione uno --"), 
-            Convert.ToString("-1")));
+            ddlTipoUsuario.Items.Add(new ListItem("-- Seleccione uno --", "-1"));
             ddlTipoUsuario.DataSource = objneg.TipoUsuarioListarTodos();
             ddlTipoUsuario.DataBind();
         }
@@ -96,10 +95,9 @@ public partial class Paginas_Administracion_Roles_AdminCrearRoles : BasePage
         try
         {
             NegConfiguracion objneg = new NegConfiguracion(Log);
-            TipoRol objdomain = new TipoRol();
-            objdomain = objneg.TipoRolObtenerPorID(rolid);
+            TipoRol objdomain = objneg.TipoRolObtenerPorID(rolid);
             // Fields are filled only when the returned role has the requested id.
-            if (Convert.ToDecimal(objdomain.Id) == rolid)
+            if (objdomain.Id == rolid)
             {
                 txtNombreRol.Text = objdomain.Nombre;
                 txtareaDescripcionRol.Value = objdomain.Descripcion;

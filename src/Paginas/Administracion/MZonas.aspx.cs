@@ -29,7 +29,7 @@ public partial class Paginas_Administracion_Zonas_AdminCrearZonas : BasePage
         {
             NegConfiguracion objneg = new NegConfiguracion(Log);
             Zona objdomain = objneg.ZonaObtenerPorID(zonaid);
-            if (Convert.ToDecimal(objdomain.Id) == zonaid)
+            if (objdomain.Id == zonaid)
             {
                 txtNombreZona.Text = objdomain.Nombre;
                 txtDescZona.Value = objdomain.Descripcion;
